@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using GTA;
 
-/// <summary>
-/// Does the hook's part: places the player as the first word says, creates RPMod and presses keys.
-/// </summary>
+/// <summary>Does the hook's part: places the player, creates RPMod and presses keys.</summary>
 public static class Program
 {
     public static void Main(string[] args)
