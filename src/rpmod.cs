@@ -15,7 +15,7 @@ public class RPMod : Script
         this.KeyDown += new GTA.KeyEventHandler(keyDown);
         this.KeyUp += new GTA.KeyEventHandler(keyUp);
         this.Tick += new EventHandler(general_tick);
-        this.PerFrameDrawing += new GTA.GraphicsEventHandler(GraphicsEventHandler);
+        this.PerFrameDrawing += new GTA.GraphicsEventHandler(perFrameDrawing);
         this.ConsoleCommand += new GTA.ConsoleEventHandler(console_CMD);
         force = 1;
         // Tick interval in milliseconds; the tick handler is empty.
@@ -128,7 +128,7 @@ public class RPMod : Script
     {
     }
 
-    private void GraphicsEventHandler(object sender, GTA.GraphicsEventArgs e)
+    private void perFrameDrawing(object sender, GTA.GraphicsEventArgs e)
     {
     }
 
